@@ -1,0 +1,48 @@
+using UnityEngine;
+using Survival.Player;
+
+public class ItemPickup : Interactable
+{
+  public Item item;
+
+    private void Awake() {
+        if(item == null) { Destroy(this); }
+        else {
+            item = Object.Instantiate(item);
+        }
+    }
+
+    public override void Interact() {
+        base.Interact();
+
+        PickUp();
+    }
+    private void PickUp() {
+        bool wasPickedUp = FindObjectOfType<PlayerInventory>().AddItem(item);
+
+        if(wasPickedUp) {
+            item.WorldModel = this.gameObject;
+            if(Player.View.isMine) {
+                NetworkSetObject(false);
+            }
+        }
+    }
+
+    public void NetworkSetObject(bool setActive) {
+        GetComponent<PhotonView>().RPC("SetObject", PhotonTargets.AllBuffered, gameObject.GetComponent<PhotonView>().viewID, setActive);
+    }
+    public void NetworkSetPosition(Vector3 Position) {
+        GetComponent<PhotonView>().RPC("SetPosition", PhotonTargets.AllBuffered, gameObject.GetComponent<PhotonView>().viewID, Position);
+    }
+
+
+    [PunRPC] private void SetObject(int ItemID, bool setActive) {
+        PhotonView item = PhotonView.Find(ItemID);
+        item.transform.gameObject.SetActive(setActive);
+    }
+    [PunRPC] private void SetPosition(int ItemID, Vector3 Position) {
+        PhotonView item = PhotonView.Find(ItemID);
+
+        item.transform.position = Position;
+    }
+}
