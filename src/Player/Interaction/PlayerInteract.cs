@@ -1,5 +1,4 @@
 using Survival.Player;
-using Survival.Player.Controller;
 using UnityEngine;
 
 public class PlayerInteract : Photon.MonoBehaviour

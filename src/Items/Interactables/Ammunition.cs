@@ -1,0 +1,5 @@
+public class Ammunition : Item
+{
+    public enum AmmunitionType {Pistol, Rifle};
+    public AmmunitionType AmmoType;
+}

@@ -1,0 +1,2 @@
+// Stand-in for Photon PUN classic's PhotonTargets.
+public enum PhotonTargets { AllBuffered };

@@ -1,0 +1,4 @@
+// Stand-in for Unity's Collision.
+namespace UnityEngine;
+
+public class Collision { }

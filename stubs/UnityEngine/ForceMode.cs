@@ -1,0 +1,4 @@
+// Stand-in for Unity's ForceMode.
+namespace UnityEngine;
+
+public enum ForceMode { Impulse };

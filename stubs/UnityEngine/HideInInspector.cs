@@ -1,0 +1,4 @@
+// Stand-in for Unity's HideInInspector.
+namespace UnityEngine;
+
+public class HideInInspector : System.Attribute { }

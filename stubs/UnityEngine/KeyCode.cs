@@ -1,0 +1,4 @@
+// Stand-in for Unity's KeyCode.
+namespace UnityEngine;
+
+public enum KeyCode { E, Tab };

@@ -1,0 +1,4 @@
+// Stand-in for Unity's Rect.
+namespace UnityEngine;
+
+public record struct Rect(float x, float y, float width, float height);

@@ -1,0 +1,4 @@
+// Stand-in for Unity's TextAnchor.
+namespace UnityEngine;
+
+public enum TextAnchor { UpperLeft };
