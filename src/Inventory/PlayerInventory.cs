@@ -43,7 +43,7 @@ namespace Survival.Player {
 
                     if(item.Type == InventoryItems[i].Type) {
                         if(InventoryItems[i].StackSize < InventoryItems[i].MaxStackSize) {
-                            if( (item as Ammunition).AmmoType == (InventoryItems[i] as Ammunition).AmmoType) {
+                            if((item as Ammunition)?.AmmoType == (InventoryItems[i] as Ammunition)?.AmmoType && (item as Resource)?.ResourceType == (InventoryItems[i] as Resource)?.ResourceType) {
                                 return i;
                             }
                         }
@@ -113,7 +113,7 @@ namespace Survival.Player {
             }
             else {
                 if(!item.IsDefaultItem) {
-                    if(item.Stackable && item.StackSize < item.MaxStackSize && InventoryItems[NearestSlot] != null) {
+                    if(item.Stackable && InventoryItems[NearestSlot] != null) {
                     StackItem(item, NearestSlot);
                 }
                     else {
