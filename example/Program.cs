@@ -2,11 +2,6 @@
 SurvivalScene scene = new SurvivalScene();
 string line;
 while((line = System.Console.ReadLine()) != null) {
-    try {
-        scene.Play(line);
-        System.Console.Write(scene.Show());
-    }
-    catch(System.FormatException) {
-        System.Console.WriteLine("A line is: frames, Name=value, Name, ... such as 30, Vertical=1, Sprint");
-    }
+    scene.Play(line);
+    System.Console.Write(scene.Show());
 }

@@ -1,4 +1,5 @@
 using Xunit;
+using static Scenes;
 
 //The stand-in's scene is shared state: one test at a time
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -7,13 +8,26 @@ public class InteractionTests
 {
     [Fact]
     public void WalkingUpToTheWoodAndInteractingPicksItUp() {
-        SurvivalScene scene = new SurvivalScene();
-        ItemPickup wood = scene.Pickups[0];
-        foreach(string line in new[] { "39, Vertical=1", "30, Mouse Y=-1", "1, Interact" }) {
-            scene.Play(line);
-        }
+        SurvivalScene scene = Played("39, Vertical=1", "30, Mouse Y=-1", "1, Interact");
 
         Assert.Equal("Wood", scene.InventoryUI.Slots[0].item.name);
-        Assert.False(wood.gameObject.activeSelf);
+        Assert.False(scene.Pickups[0].gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void AnItemFartherThanOneIsLeftInTheWorld() {
+        SurvivalScene scene = Played("15, Mouse Y=-1", "1, Interact");
+
+        Assert.Null(scene.InventoryUI.Slots[0].item);
+        Assert.True(scene.Pickups[0].gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void APickupWithNoItemIsDestroyedAtAwakeAndNeverPickedUp() {
+        SurvivalScene scene = Played("30, Mouse X=1", "39, Vertical=1", "30, Mouse Y=-1", "1, Interact");
+
+        Assert.False(scene.Pickups[6]);
+        Assert.True(scene.Pickups[6].gameObject.activeSelf);
+        Assert.Null(scene.InventoryUI.Slots[0].item);
     }
 }
