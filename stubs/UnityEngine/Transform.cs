@@ -22,13 +22,13 @@ public class Transform : Component {
     //A child follows its parent, turned with it
     public Vector3 position {
         get => m_Parent == null ? localPosition : m_Parent.position + Rotate(localPosition, m_Parent.eulerAngles, 1);
-        set => localPosition += m_Parent == null ? value - position : Rotate(value - position, m_Parent.eulerAngles, -1);
+        set => localPosition = m_Parent == null ? value : localPosition + Rotate(value - position, m_Parent.eulerAngles, -1);
     }
 
     //A child's angles are its parent's plus its own
     public Vector3 eulerAngles {
         get => m_Parent == null ? localEulerAngles : m_Parent.eulerAngles + localEulerAngles;
-        set => localEulerAngles += value - eulerAngles;
+        set => localEulerAngles = m_Parent == null ? value : value - m_Parent.eulerAngles;
     }
 
     //Moves along the transform's own facing
