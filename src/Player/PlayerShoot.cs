@@ -1,5 +1,3 @@
-using UnityEngine;
-
 namespace Survival.Player {
     public class PlayerShoot : Photon.MonoBehaviour {
 
