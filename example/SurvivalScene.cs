@@ -111,7 +111,7 @@ public class SurvivalScene {
         if(ToolTipsPanel.IsPlaying("ToolTip_FadeIn")) {
             view.Add($"Tool tip [{m_ToolTipIcon.sprite.name}]: {m_ToolTipContent.text}");
         }
-        for(int i = 0; i < 36; i++) {
+        for(int i = 0; i < InventoryUI.Slots.Count; i++) {
             Item item = InventoryUI.Slots[i].item;
             if(item != null) {
                 view.Add($"Slot {i}: {item.name} x{item.StackSize}");

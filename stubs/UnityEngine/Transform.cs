@@ -35,12 +35,15 @@ public class Transform : Component {
     public void Translate(Vector3 translation) => position += Rotate(translation, eulerAngles, 1);
 
     //Pitch about x, then yaw about y; sign -1 turns back the other way round
-    static Vector3 Rotate(Vector3 v, Vector3 angles, int sign) {
-        for(int turn = 0; turn < 2; turn++) {
-            bool yaw = (turn == 1) == (sign > 0);
-            float a = sign * (yaw ? angles.y : angles.x) * Mathf.Deg2Rad, cos = System.MathF.Cos(a), sin = System.MathF.Sin(a);
-            v = yaw ? new Vector3(v.x * cos + v.z * sin, v.y, v.z * cos - v.x * sin) : new Vector3(v.x, v.y * cos - v.z * sin, v.y * sin + v.z * cos);
-        }
-        return v;
+    static Vector3 Rotate(Vector3 v, Vector3 angles, int sign) => sign > 0 ? Yaw(Pitch(v, angles.x), angles.y) : Pitch(Yaw(v, -angles.y), -angles.x);
+
+    static Vector3 Pitch(Vector3 v, float degrees) {
+        float cos = System.MathF.Cos(degrees * Mathf.Deg2Rad), sin = System.MathF.Sin(degrees * Mathf.Deg2Rad);
+        return new Vector3(v.x, v.y * cos - v.z * sin, v.y * sin + v.z * cos);
+    }
+
+    static Vector3 Yaw(Vector3 v, float degrees) {
+        float cos = System.MathF.Cos(degrees * Mathf.Deg2Rad), sin = System.MathF.Sin(degrees * Mathf.Deg2Rad);
+        return new Vector3(v.x * cos + v.z * sin, v.y, v.z * cos - v.x * sin);
     }
 }
