@@ -1,4 +1,4 @@
-// Starts the scene, then plays each line typed on standard input and shows what the player sees; end of input ends it.
+// Plays each line typed on standard input and shows what the player sees.
 SurvivalScene scene = new SurvivalScene();
 string line;
 while((line = System.Console.ReadLine()) != null) {

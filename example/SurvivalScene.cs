@@ -85,7 +85,7 @@ public class SurvivalScene {
         }
     }
 
-    //One line a step: "frames, Name=value, Name, ...": an axis is held through the step, a button or key also goes down on its first frame
+    //One line a step, in the form the README gives
     public void Play(string line) {
         string[] parts = line.Split(',').Select(p => p.Trim()).ToArray();
         int frames = int.Parse(parts[0]);

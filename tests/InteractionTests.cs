@@ -8,7 +8,9 @@ public class InteractionTests
 {
     [Fact]
     public void WalkingUpToTheWoodAndInteractingPicksItUp() {
-        SurvivalScene scene = Played("39, Vertical=1", "30, Mouse Y=-1", "1, Interact");
+        SurvivalScene scene = Played("39, Vertical=1", "30, Mouse Y=-1");
+        scene.InventoryUI.gameObject.AddComponent<Survival.Player.PlayerInventory>();
+        scene.Play("1, Interact");
 
         Assert.Equal("Wood", scene.InventoryUI.Slots[0].item.name);
         Assert.False(scene.Pickups[0].gameObject.activeSelf);

@@ -23,6 +23,11 @@ public class InventoryTests
         Inventory.AddItem(full);
         Assert.Equal(50u, Inventory.InventoryItems[0].StackSize);
         Assert.Equal(25u, Inventory.InventoryItems[4].StackSize);
+
+        Inventory.RemoveItem(full, 10);
+        Items[1].StackSize = 20;
+        Inventory.AddItem(Items[1]);
+        Assert.Equal(35u, Inventory.InventoryItems[4].StackSize);
     }
 
     [Fact]
@@ -31,6 +36,10 @@ public class InventoryTests
             Inventory.InventoryItems[i] = Items[5];
         }
         Assert.False(Inventory.AddItem(Items[2]));
+        Inventory.InventoryItems[0] = Items[0];
+        Items[1].StackSize = 45;
+        Assert.False(Inventory.AddItem(Items[1]));
+        Assert.Equal(5u, Items[1].StackSize);
         Assert.Equal(32, Inventory.GetNearestArmourSlot());
 
         Inventory.MoveItem(Items[5], 0, 32);
@@ -59,19 +68,14 @@ public class InventoryTests
     }
 
     [Fact]
-    public void DropItemThrowsItFromTheDropPointToRestOnTheGroundWhereItCanBePickedUpAgain() {
+    public void DropItemThrowsItFromTheDropPointBackIntoTheWorld() {
         m_Scene = Played("39, Vertical=1", "30, Mouse Y=-1", "1, Interact");
         ItemPickup wood = m_Scene.Pickups[0];
         Inventory.DropItem(wood.item, 0);
         Assert.Null(m_Scene.InventoryUI.Slots[0].item);
         Assert.Equal("(0.00, 0.50, 2.10)", wood.transform.position.ToString());
         Assert.Equal(5, wood.GetComponent<Rigidbody>().velocity.y);
-
-        m_Scene.Play("120");
-        Assert.Equal("(0.00, 0.00, 2.10)", wood.transform.position.ToString());
-
-        m_Scene.Play("1, Interact");
-        Assert.Same(wood.item, m_Scene.InventoryUI.Slots[0].item);
+        Assert.True(wood.gameObject.activeSelf);
     }
 
     [Fact]

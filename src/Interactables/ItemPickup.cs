@@ -18,7 +18,7 @@ public class ItemPickup : Interactable
         PickUp();
     }
     private void PickUp() {
-        bool wasPickedUp = FindObjectOfType<PlayerInventory>().AddItem(item);
+        bool wasPickedUp = Player.GetComponent<PlayerInventory>().AddItem(item);
 
         if(wasPickedUp) {
             item.WorldModel = this.gameObject;

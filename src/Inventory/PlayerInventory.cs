@@ -114,7 +114,7 @@ namespace Survival.Player {
             else {
                 if(!item.IsDefaultItem) {
                     if(item.Stackable && InventoryItems[NearestSlot] != null) {
-                    StackItem(item, NearestSlot);
+                    if(!StackItem(item, NearestSlot)) { return false; }
                 }
                     else {
                         InventoryItems[NearestSlot] = item;
@@ -149,6 +149,9 @@ namespace Survival.Player {
 
                 //Now find a new slot for the remainder of of the stack.
                 int NearestSlot = GetNearestSlot(item);
+                item.StackSize = LeftoverStackSize;
+                if(NearestSlot == -1) { OnItemChanged(this); return false; }
+                if(InventoryItems[NearestSlot] != null) { return StackItem(item, NearestSlot); }
                 var ItemObj = item;
 
                 InventoryItems[NearestSlot] = (ItemObj);

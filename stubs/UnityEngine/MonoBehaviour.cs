@@ -12,7 +12,7 @@ public class MonoBehaviour : Component {
         if(routine.MoveNext()) { m_Started.Add(routine); }
     }
 
-    //Resumes each routine whose wait is over (null: one frame); those started in this frame wait for the next
+    //Resumes each routine whose wait is over; those started in this frame wait for the next
     internal void StepCoroutines() {
         foreach(IEnumerator routine in m_Routines.ToArray()) {
             if((routine.Current as CustomYieldInstruction)?.keepWaiting != true && !routine.MoveNext()) {

@@ -7,7 +7,7 @@ public class Rigidbody : Component {
 
     public void AddForce(Vector3 force, ForceMode mode) => velocity += force;
 
-    //Gravity moves the body until its collider rests on a collider below; touching down sends OnCollisionEnter
+    //Falls until its collider rests on one below; touching down sends OnCollisionEnter
     internal void Step(float deltaTime) {
         if(m_Resting && velocity.y <= 0) { return; }
         velocity.y -= 9.81f * deltaTime;

@@ -1,4 +1,4 @@
-// Stand-in for Unity's Transform: yaw and pitch, enough for a yawing body and a pitching camera rig.
+// Stand-in for Unity's Transform: yaw and pitch only.
 using System.Collections.Generic;
 
 namespace UnityEngine;
