@@ -28,14 +28,14 @@ namespace Survival.Player {
 
 
             if(OnItemChanged == null) {
-                OnItemChanged += new OnItemChangedDelegate(GetComponent<PlayerBase>().InventoryUI.UpdateInventoryUI);
+                OnItemChanged += GetComponent<PlayerBase>().InventoryUI.UpdateInventoryUI;
             }
         }
 
         //Determines the nearest slot to dump the inputted item in >> ID defines a specific item (i.e. FOOD, BANDAGE)
         public int GetNearestSlot(Item item) {
             int nearestFreeSlot = 0;
-            bool avalibleSlot = false;
+            bool availableSlot = false;
 
             for(int i = 0; i < InventoryItems.Length; i++) {
                 //If theres an item found, then move on... unless...
@@ -49,19 +49,19 @@ namespace Survival.Player {
                         }
                     }
                 }
-                else if(!avalibleSlot){
+                else if(!availableSlot){
                 //Checks if the free slot is an armour slot; a non-armour item finds no slot there. Armour has its own slot.
                     if(InventoryUI.Slots[i].SlotType == InventorySlot.SLOTTYPE.ARMOUR) {
                         if(!item.IsArmour) { return -1; }
                     }
                     else {
                         nearestFreeSlot = i;
-                        avalibleSlot = true;
+                        availableSlot = true;
                     }
                 }
             }
 
-            if(avalibleSlot) {return nearestFreeSlot;}
+            if(availableSlot) {return nearestFreeSlot;}
             else {return -1;}
         }
 
@@ -152,9 +152,7 @@ namespace Survival.Player {
                 item.StackSize = LeftoverStackSize;
                 if(NearestSlot == -1) { OnItemChanged(this); return false; }
                 if(InventoryItems[NearestSlot] != null) { return StackItem(item, NearestSlot); }
-                var ItemObj = item;
-
-                InventoryItems[NearestSlot] = (ItemObj);
+                InventoryItems[NearestSlot] = item;
                 InventoryItems[NearestSlot].StackSize = LeftoverStackSize;
 
                 OnItemChanged(this);
@@ -298,7 +296,7 @@ namespace Survival.Player {
              foreach(var i in InventoryItems) {
                 if(i != null) {
                     if(i.GetType() == typeof(Ammunition)) {
-                        if((i as Ammunition).AmmoType == (Type)) {
+                        if((i as Ammunition).AmmoType == Type) {
                             return i as Ammunition;
                         }
                     }
