@@ -3,19 +3,19 @@ using UnityEngine;
 namespace Survival.Player {
     public class PlayerMovement : Photon.MonoBehaviour {
 
-        float MaxSpeed { get { return R_MaxSpeed * (InputSystem.SprintKeyHeld() ? R_MaxSpeedMultiplier : 1); } }
+        float MaxSpeed { get { return WalkSpeed * (InputSystem.SprintKeyHeld() ? SprintMultiplier : 1); } }
 
-        Rigidbody Rigidbdy;
+        Rigidbody m_Rigidbody;
         public Camera MainCamera;
 
-        float JumpForce = 3f, CameraRotationLimit = 65f, R_MaxSpeed = 2f, R_MaxSpeedMultiplier = 1.5f, yaw = 0.0f, pitch = 0.0f;
+        float JumpForce = 3f, CameraRotationLimit = 65f, WalkSpeed = 2f, SprintMultiplier = 1.5f, yaw = 0.0f, pitch = 0.0f;
 
         public float MouseSensitivity = 1f;
 
         // Use this for initialization
         void Start() {
             if(photonView.isMine) {
-                Rigidbdy = GetComponent<Rigidbody>();
+                m_Rigidbody = GetComponent<Rigidbody>();
                 MainCamera.gameObject.SetActive(true);
             }
         }
@@ -37,7 +37,7 @@ namespace Survival.Player {
             if(Input.GetAxis("Horizontal") != 0 || Input.GetAxis("Vertical") != 0) {
                 if(!GetComponent<PlayerState>().IsLocked) {
 
-                    transform.Translate((new Vector3(Input.GetAxis("Horizontal"), 0, Input.GetAxis("Vertical"))) * Time.deltaTime * MaxSpeed);
+                    transform.Translate(new Vector3(Input.GetAxis("Horizontal"), 0, Input.GetAxis("Vertical")) * Time.deltaTime * MaxSpeed);
 
                 }
 
@@ -70,7 +70,7 @@ namespace Survival.Player {
 
             if(InputSystem.JumpKeyPressed() && IsGrounded()) {
 
-                Rigidbdy.AddForce(Vector3.up * JumpForce, ForceMode.Impulse);
+                m_Rigidbody.AddForce(Vector3.up * JumpForce, ForceMode.Impulse);
                 StartCoroutine(Camera.main.GetComponentInParent<CameraAnimations>().IsJump(GetComponentInChildren<Collider>()));
             }
         }
