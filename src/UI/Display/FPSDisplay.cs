@@ -32,7 +32,7 @@ public class FPSDisplay : MonoBehaviour
         style.fontSize = h * 2 / 100;
         style.normal.textColor = new Color (0.0f, 0.0f, 0.5f, 1.0f);
 
-        string text1 = string.Format("FPS Locked: " + GetComponent<PlayerConfiguration>().Configuration[2].value, new object[] { });
+        string text1 = "FPS Locked: " + GetComponent<PlayerConfiguration>().Configuration[2].value;
         GUI.Label(rect1, text1, style);
     }
 }
