@@ -37,12 +37,12 @@ public class ItemPickup : Interactable
 
 
     [PunRPC] private void SetObject(int ItemID, bool setActive) {
-        PhotonView item = PhotonView.Find(ItemID);
-        item.transform.gameObject.SetActive(setActive);
+        PhotonView view = PhotonView.Find(ItemID);
+        view.transform.gameObject.SetActive(setActive);
     }
     [PunRPC] private void SetPosition(int ItemID, Vector3 Position) {
-        PhotonView item = PhotonView.Find(ItemID);
+        PhotonView view = PhotonView.Find(ItemID);
 
-        item.transform.position = Position;
+        view.transform.position = Position;
     }
 }

@@ -266,10 +266,10 @@ namespace Survival.Player {
             OnItemChanged(this);
         }
 
-        public Item GetItemType(System.Type item) {
+        public Item GetItemType(System.Type type) {
             foreach(var i in InventoryItems) {
                 if(i != null) {
-                    if(i.GetType() == item) {
+                    if(i.GetType() == type) {
                         return i;
                     }
                 }
